@@ -20,9 +20,9 @@ public class App : IExternalApplication
         RibbonPanel ribbonPanel = null;
         try
         {
-            // First() throws on an empty list, and that exception is what routes a missing panel
-            // into the catch branch.
-            ribbonPanel = application.GetRibbonPanels(name).First();
+            // First() throws when no panel of that name is on the tab, and that exception is what
+            // routes a missing panel into the catch branch.
+            ribbonPanel = application.GetRibbonPanels(str).First(panel => panel.Name == name);
         }
         catch
         {
