@@ -12,21 +12,21 @@ using Autodesk.Revit.UI;
 public class App : IExternalApplication
 {
     /// <summary>
-    /// Reuses the panel named name if it is already on the tab and creates it on tab str otherwise,
-    /// so a repeated startup does not fail on a duplicate panel.
+    /// Reuses the panel named name if it is already on the tab and creates it on tab tabName
+    /// otherwise, so a repeated startup does not fail on a duplicate panel.
     /// </summary>
-    public RibbonPanel GetRibbonPanel(UIControlledApplication application, string str, string name)
+    public RibbonPanel GetRibbonPanel(UIControlledApplication application, string tabName, string name)
     {
         RibbonPanel ribbonPanel = null;
         try
         {
             // First() throws when no panel of that name is on the tab, and that exception is what
             // routes a missing panel into the catch branch.
-            ribbonPanel = application.GetRibbonPanels(str).First(panel => panel.Name == name);
+            ribbonPanel = application.GetRibbonPanels(tabName).First(panel => panel.Name == name);
         }
         catch
         {
-            ribbonPanel = application.CreateRibbonPanel(str, name);
+            ribbonPanel = application.CreateRibbonPanel(tabName, name);
         }
 
         return ribbonPanel;
