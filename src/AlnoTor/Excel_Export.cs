@@ -22,7 +22,7 @@ namespace AlnoTor
             ICollection<ElementId> selectedIds = uiDoc.Selection.GetElementIds();
             // Selected elements whose exact type is not ViewSchedule, subclasses included, are
             // dropped; with an empty selection the window opens with nothing to export.
-            var schedules = selectedIds.Cast<ElementId>()
+            var schedules = selectedIds
                 .Where(id => doc.GetElement(id).GetType() == typeof(ViewSchedule))
                 .Select(id => doc.GetElement(id));
 
