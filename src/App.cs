@@ -58,9 +58,6 @@ public class App : IExternalApplication
 
     public Result OnStartup(UIControlledApplication application)
     {
-        // Not used by the method body; icon paths are rebuilt from the assembly location in each
-        // button method.
-        var assemblyFolder = new FileInfo(Assembly.GetExecutingAssembly().Location).DirectoryName;
         var tabName = "GALNENIX";
 
         try
